@@ -1,4 +1,3 @@
-using CSkin;
 using NanoradarLib;
 using System;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CSkin;
 using AForge.Video.DirectShow;
 using AForge.Controls;
 

@@ -429,9 +429,10 @@ namespace Tachometer
                 str_UpTimer.Enabled = true;
                 byte[] str_key = System.Text.Encoding.ASCII.GetBytes(Connection.RadarSDK.str_Key.Trim());
 
-                // The port name and file path are passed as bytes in the system ANSI code page.
-                // Characters that page cannot represent are not preserved.
-                int str_Result = Connection.RadarSDK.stm32f3xx_upgrade_file(System.Text.Encoding.Default.GetBytes(cb_SerialNum.Text.Trim()), 10, str_key, System.Text.Encoding.Default.GetBytes(txt_File.Text));
+                // The port name and file path are passed as bytes in the system ANSI code page,
+                // NUL-terminated like the key. Characters that page cannot represent are not
+                // preserved.
+                int str_Result = Connection.RadarSDK.stm32f3xx_upgrade_file(System.Text.Encoding.Default.GetBytes(cb_SerialNum.Text.Trim() + "\0"), 10, str_key, System.Text.Encoding.Default.GetBytes(txt_File.Text + "\0"));
 
                 la_Info.Text = Connection.RadarSDK.UpdateError(str_Result);
                 str_UpTimer.Enabled = false;
