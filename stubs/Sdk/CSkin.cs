@@ -67,6 +67,18 @@ namespace CCWin.SkinControl
         public Color TitleColor { get; set; }
         public int TitleRadius { get; set; }
         public RoundStyle TitleRadiusStyle { get; set; }
+
+        /// <summary>
+        /// Draws the items' text and no background of its own, so Base shows.
+        /// </summary>
+        private class PlainRenderer : ToolStripRenderer
+        {
+        }
+
+        public SkinMenuStrip()
+        {
+            Renderer = new PlainRenderer();
+        }
     }
 
     public class SkinPanel : Panel
