@@ -176,9 +176,9 @@ namespace Tachometer
         /// <returns></returns>
         public bool Preview(DataInput dp, IntPtr handle)
         {
-            // Returns true whenever a session exists, even if no preview is running, so a caller
-            // cannot restart preview on a still-logged-in instance without calling Stop first.
-            if (m_lUserID >= 0)//已经登录
+            // A session without a running preview goes on, so the preview starts again on the
+            // same login.
+            if (m_lUserID >= 0 && m_lRealHandle >= 0)//已经登录
                 return true;
             if (m_lRealHandle >= 0)//已经预览
                 return true;

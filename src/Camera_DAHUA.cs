@@ -56,10 +56,11 @@ namespace Tachometer
                     return IntPtr.Zero;
                 }
 
-                // When the stream fails to start, the login handle is dropped without Logout, and
-                // the caller gets IntPtr.Zero and so never learns of it.
+                // When the stream fails to start, the session is logged out and the caller gets
+                // IntPtr.Zero.
                 if (!RealStart(lID,handle))
                 {
+                    NetSDKCS.NETClient.Logout(lID);
                     LogHelper.Error("大华摄像头开启失败",null);
                     return IntPtr.Zero;
                 }

@@ -44,9 +44,9 @@ namespace Tachometer
                    // index must match the device's place in videoDevices, so the combo box must
                    // not list fixed entries ahead of the devices unless the caller offsets index.
                    videoSource = new VideoCaptureDevice(videoDevices[index].MonikerString);
-                   // The same index also picks the resolution; a device with fewer capabilities
-                   // than index throws, which the empty catch hides.
-                   videoSource.VideoResolution = videoSource.VideoCapabilities[index];
+                   // The device's first capability gives the resolution; index is the device's
+                   // place in the list, not one of its capabilities.
+                   videoSource.VideoResolution = videoSource.VideoCapabilities[0];
                    vsp.VideoSource = videoSource;
                    vsp.Start();
                }

@@ -160,6 +160,7 @@ namespace Tachometer
                 // pumps UI messages through DoEvents, so a handler that calls back onto the UI
                 // thread can complete.
                 str_Close = true;
+                Thread.MemoryBarrier();
 
                 while (lis_Invoke) Application.DoEvents();
 
@@ -232,13 +233,15 @@ namespace Tachometer
             // controls must marshal to the UI thread.
             try
             {
+                // Busy is set before the close check, with a barrier on both sides, so ClosePort
+                // either sees this read and waits for it or this read sees the close and returns.
+                lis_Invoke = true;
+                Thread.MemoryBarrier();
                 if (str_Close) return;                              
 
                 int n = 0;
 
                 int cyc = 0;
-                
-                lis_Invoke = true;
                 
                 n = this.comPort.BytesToRead;
                 if (str_First == 0) { str_First += 1; }
@@ -331,6 +334,10 @@ namespace Tachometer
         public int SendCommand(byte[] SendData,ref byte[] ReceiveData, int Overtime)
         {
             if (!comPort.IsOpen) comPort.Open();
+            // The receive handler stays out of the port until the reply is read here.
+            str_Close = true;
+            try
+            {
 		    // Stale input is dropped so only bytes arriving after this send count as the reply.
 		    comPort.DiscardInBuffer();							
 		    comPort.Write(SendData, 0, SendData.Length);			
@@ -353,6 +360,11 @@ namespace Tachometer
 			    kkk = this.comPort.Read(ReceiveData, 0, ReceiveData.Length);
 		    }
             return kkk;
+            }
+            finally
+            {
+                str_Close = false;
+            }
         }
 
     }

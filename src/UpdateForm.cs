@@ -328,6 +328,8 @@ namespace Tachometer
             }
             catch (Exception)
             {
+                // A port that cannot be opened leaves the controls usable for another try.
+                Change(true);
             }
         }
         /// <summary>
@@ -438,8 +440,10 @@ namespace Tachometer
                 str_UpTimer.Enabled = false;
                 CloseSTM();
             }
-            catch (System.Exception)
+            catch (System.Exception ex) when (!(ex is System.Threading.ThreadAbortException))
             {
+                // The abort that CloseSTM raises on success is not a failure and passes by.
+                la_Info.Text = MultiLanguage.LanguageText("MsgInfo", "Msg15");
                 str_UpTimer.Enabled = false;
                 System.Console.WriteLine("up Ex");
                 CloseSTM();

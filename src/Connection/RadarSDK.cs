@@ -95,14 +95,14 @@ namespace Tachometer.Connection
 
         /// <summary>
         /// Pack = 1 with an 8-byte inline array makes the returned struct 12 bytes: a 4-byte int
-        /// then 8 bytes, with no padding.
+        /// then 8 bytes, with no padding. The array is a fixed buffer, so the struct is blittable
+        /// and P/Invoke can return it.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct VER_TYPE
+        public unsafe struct VER_TYPE
         {
             public int version;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-            public byte[] str;
+            public fixed byte str[8];
         }
 
         [DllImport("DSP28335_Upgrade_Online.dll", CallingConvention = CallingConvention.Cdecl)]

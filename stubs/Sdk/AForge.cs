@@ -1,6 +1,7 @@
 // Stand-in for the AForge video classes (AForge.Video.DirectShow, AForge.Controls), which no
-// registry serves. The USB camera is a device: one stand-in camera is listed, and once started it
-// produces frames of the chosen size drawn on the fly (device name, frame number).
+// registry serves. The USB camera is a device: two stand-in cameras are listed (the second knows
+// one frame size only), and once started each produces frames of the chosen size drawn on the fly
+// (device name, frame number).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -28,13 +29,13 @@ namespace AForge.Video.DirectShow
     }
 
     /// <summary>
-    /// The devices of a category: the stand-in camera for video input, nothing for the rest.
+    /// The devices of a category: the stand-in cameras for video input, nothing for the rest.
     /// </summary>
     public class FilterInfoCollection : ReadOnlyCollection<FilterInfo>
     {
         public FilterInfoCollection(Guid category)
             : base(category == FilterCategory.VideoInputDevice
-                ? new List<FilterInfo> { new FilterInfo("Stand-in USB Camera", "stub:usb-camera-0") }
+                ? new List<FilterInfo> { new FilterInfo("Stand-in USB Camera", "stub:usb-camera-0"), new FilterInfo("Stand-in USB Camera 2", "stub:usb-camera-1") }
                 : new List<FilterInfo>())
         {
         }
@@ -59,10 +60,7 @@ namespace AForge.Video.DirectShow
         private Thread str_Thread;
         private volatile bool str_Stop;
 
-        public VideoCapabilities[] VideoCapabilities { get; } =
-        {
-            new VideoCapabilities(640, 480), new VideoCapabilities(320, 240), new VideoCapabilities(160, 120)
-        };
+        public VideoCapabilities[] VideoCapabilities { get; }
 
         public VideoCapabilities VideoResolution { get; set; }
 
@@ -71,6 +69,9 @@ namespace AForge.Video.DirectShow
         public VideoCaptureDevice(string deviceMoniker)
         {
             str_Moniker = deviceMoniker;
+            VideoCapabilities = deviceMoniker == "stub:usb-camera-0"
+                ? new[] { new VideoCapabilities(640, 480), new VideoCapabilities(320, 240), new VideoCapabilities(160, 120) }
+                : new[] { new VideoCapabilities(320, 240) };
         }
 
         public void Start()

@@ -29,6 +29,10 @@ namespace Tachometer.Tests
 
             Assert.True(camera.Preview(dp, IntPtr.Zero));
             Assert.True(camera.m_lUserID >= 0 && camera.m_lRealHandle >= 0);
+            // A stopped stream starts again on the same login.
+            Assert.True(camera.StopPreview(camera.m_lRealHandle));
+            Assert.True(camera.Preview(dp, IntPtr.Zero));
+            Assert.True(camera.m_lRealHandle >= 0);
             camera.Stop(camera.m_lUserID, camera.m_lRealHandle);
             Assert.Equal(-1, camera.m_lUserID);
             Assert.Equal(-1, camera.m_lRealHandle);
@@ -61,7 +65,7 @@ namespace Tachometer.Tests
             Camera_USB camera = new Camera_USB();
             camera.VideoCompare = 2;
             camera.SetUSBCamera(list);
-            Assert.Equal(3, list.Items.Count);
+            Assert.Equal(4, list.Items.Count);
             Assert.Equal(new[] { "海康威视", "大华" }, list.Items.Cast<string>().Take(2));
             Assert.NotEqual("gone camera", list.Items[2]);
 
@@ -70,6 +74,12 @@ namespace Tachometer.Tests
             Assert.Same(player.VideoSource.VideoCapabilities[0], player.VideoSource.VideoResolution);
             camera.CloseUsbVideo(player, false);
             Assert.Null(Helpers.Field<object>(camera, "videoSource"));
+
+            // The second camera has fewer frame sizes than its place in the list.
+            VideoSourcePlayer second = new VideoSourcePlayer();
+            camera.OpenUsbVideo(1, second);
+            Assert.Same(second.VideoSource.VideoCapabilities[0], second.VideoSource.VideoResolution);
+            camera.CloseUsbVideo(second, false);
         }
     }
 }

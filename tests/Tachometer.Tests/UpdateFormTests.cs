@@ -40,6 +40,13 @@ namespace Tachometer.Tests
                 }
                 Call(form, "SerialDataReceived", new Serial_DataProces(Packet(Frame(0x410, 0x82, 1, 2, 3, 1))));
                 Assert.Equal("TELMEVIO-1.2.3", version.Text);
+
+                // A port that cannot be opened leaves the window usable.
+                ComboBox port = Field<ComboBox>(form, "cb_SerialNum");
+                port.Items.Add("/dev/no-such-port");
+                port.SelectedIndex = port.Items.Count - 1;
+                Call(form, "But_GetCOM_Click", null, EventArgs.Empty);
+                Assert.True(Field<SkinButton>(form, "But_GetCOM").Enabled && port.Enabled);
             }
         }
 
