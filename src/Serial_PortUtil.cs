@@ -26,7 +26,7 @@ namespace Tachometer
         /// True while comPort_DataReceived runs. It is cleared in finally even if a handler throws,
         /// and ClosePort waits on it.
         /// </summary>
-        private bool lis_Invoke = false;
+        private bool isReceiving = false;
         /// <summary>
         /// While true, new DataReceived calls return without reading the port.
         /// </summary>
@@ -162,7 +162,7 @@ namespace Tachometer
                 str_Close = true;
                 Thread.MemoryBarrier();
 
-                while (lis_Invoke) Application.DoEvents();
+                while (isReceiving) Application.DoEvents();
 
                 comPort.Close();
                 str_Close = false;
@@ -235,7 +235,7 @@ namespace Tachometer
             {
                 // Busy is set before the close check, with a barrier on both sides, so ClosePort
                 // either sees this read and waits for it or this read sees the close and returns.
-                lis_Invoke = true;
+                isReceiving = true;
                 Thread.MemoryBarrier();
                 if (str_Close) return;                              
 
@@ -287,7 +287,7 @@ namespace Tachometer
             }
             finally
             {
-                lis_Invoke = false; 
+                isReceiving = false; 
             }
         }
 
@@ -341,7 +341,7 @@ namespace Tachometer
 		    // Stale input is dropped so only bytes arriving after this send count as the reply.
 		    comPort.DiscardInBuffer();							
 		    comPort.Write(SendData, 0, SendData.Length);			
-            int kkk = 0;                                         
+            int bytesRead = 0;                                         
 		    // Polls about once per millisecond. Sleep(1) can last longer, so the real wait can
 		    // exceed Overtime ms. With Overtime of 0 or less there is no wait, only the single
 		    // check below.
@@ -357,9 +357,9 @@ namespace Tachometer
 		    // bytes stay in the input buffer.
 		    if(this.comPort.BytesToRead >= ReceiveData.Length)
 		    {
-			    kkk = this.comPort.Read(ReceiveData, 0, ReceiveData.Length);
+			    bytesRead = this.comPort.Read(ReceiveData, 0, ReceiveData.Length);
 		    }
-            return kkk;
+            return bytesRead;
             }
             finally
             {

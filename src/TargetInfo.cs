@@ -124,14 +124,14 @@ namespace Tachometer
                 str_YHlist.Add(tar.YAxis);
                 // ClearPoint must be 0 to 999. Above 999 the trail outgrows _HX and _HY, CopyTo
                 // throws, and the catch leaves them stale.
-                int kkk = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
+                int clearPoint = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
                 // Example with ClearPoint 50: the 51st point removes the oldest 50 and keeps only
                 // the newest one. It also wipes every position and label, including the one just
                 // set.
-                if (str_XHlist.Count > kkk)
+                if (str_XHlist.Count > clearPoint)
                 {
-                    str_XHlist.RemoveRange(0,kkk);
-                    str_YHlist.RemoveRange(0,kkk);
+                    str_XHlist.RemoveRange(0,clearPoint);
+                    str_YHlist.RemoveRange(0,clearPoint);
                     // Cleared slots read 0, not the -1 that SetNull uses.
                     Array.Clear(_X, 0, _X.Length);
                     Array.Clear(_Y, 0, _Y.Length);

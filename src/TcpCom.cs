@@ -27,7 +27,7 @@ namespace Tachometer
         /// Starts true. The reader loop only runs while a caller holds it false.
         /// </summary>
         public bool isClose = true;
-        private bool lis_Invoke = false;
+        private bool isReceiving = false;
         Thread readDataThread = null;
         private List<byte> buffer = new List<byte>(4096);
         public TcpCom(string ipAddr, int pt)
@@ -80,7 +80,7 @@ namespace Tachometer
 
                 int cyc = 0;
 
-                lis_Invoke = true;
+                isReceiving = true;
                 byte[] buf = new byte[1024];
                 radarPktValid.Param = new byte[8];
                 n = this.Read(buf, 0, buf.Length);
@@ -118,7 +118,7 @@ namespace Tachometer
             }
             finally
             {
-                lis_Invoke = false;
+                isReceiving = false;
             }
         }
 

@@ -258,15 +258,15 @@ namespace Tachometer
         /// <summary>
         /// 更改控件属性
         /// </summary>
-        /// <param name="str_Sate"></param>
-        private void Change(bool str_Sate)
+        /// <param name="str_State"></param>
+        private void Change(bool str_State)
         {
-            cb_Type.Enabled = str_Sate;
-            But_Check.Enabled = str_Sate;
-            cb_Bate.Enabled = str_Sate;
-            But_UpCOM.Enabled = str_Sate;
-            But_GetCOM.Enabled = str_Sate;
-            cb_SerialNum.Enabled = str_Sate;
+            cb_Type.Enabled = str_State;
+            But_Check.Enabled = str_State;
+            cb_Bate.Enabled = str_State;
+            But_UpCOM.Enabled = str_State;
+            But_GetCOM.Enabled = str_State;
+            cb_SerialNum.Enabled = str_State;
         }
         #endregion
         #region 【控件事件】
