@@ -63,7 +63,7 @@ namespace Tachometer
                 }
                     // iChannelNum stores the device's first channel number, but Preview below
                     // always plays channel 1.
-                    iChannelNum = (Int32)DeviceInfo.byStartChan;
+                    iChannelNum = DeviceInfo.byStartChan;
                     System.Diagnostics.Trace.WriteLine("登录成功。。。。。。。。。。。。" + m_lUserID.ToString());
                     return true;
             }
@@ -178,8 +178,6 @@ namespace Tachometer
         {
             // A session without a running preview goes on, so the preview starts again on the
             // same login.
-            if (m_lUserID >= 0 && m_lRealHandle >= 0)//已经登录
-                return true;
             if (m_lRealHandle >= 0)//已经预览
                 return true;
             // Init must run before Login; the SDK login call needs an initialised library.

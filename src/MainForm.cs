@@ -311,8 +311,8 @@ namespace Tachometer
                 ShowError("Msg3");
                 return;
             }
-            pic_Camera.Visible = index < 2;
-            vsp_Camera.Visible = index >= 2;
+            pic_Camera.Visible = index < str_Usb.VideoCompare;
+            vsp_Camera.Visible = index >= str_Usb.VideoCompare;
             str_Camera = index;
             But_Camera.Text = "关闭摄像头";
         }

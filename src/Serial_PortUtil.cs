@@ -239,11 +239,9 @@ namespace Tachometer
                 Thread.MemoryBarrier();
                 if (str_Close) return;                              
 
-                int n = 0;
-
                 int cyc = 0;
                 
-                n = this.comPort.BytesToRead;
+                int n = this.comPort.BytesToRead;
                 if (str_First == 0) { str_First += 1; }
 
                 byte[] buf = new byte[n];

@@ -94,8 +94,7 @@ namespace Tachometer
                 _X[tar.Num] = tar.XAxis;
                 _Y[tar.Num] = tar.YAxis;
               
-                string msg = string.Empty;
-                msg = "ID=" + tar.ID.ToString() + " ";
+                string msg = "ID=" + tar.ID.ToString() + " ";
                 string angle = "A=" + tar.Angle.ToString("f2") + "° ";
                 string range = "R= " + tar.Range.ToString("f2") + "m ";
                 string vel = "V= " + tar.Velocity.ToString("f2") + "m/s ";

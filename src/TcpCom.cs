@@ -76,14 +76,12 @@ namespace Tachometer
             try
             {
                 if (!IsOpen()) return;
-                int n = 0;
-
                 int cyc = 0;
 
                 isReceiving = true;
                 byte[] buf = new byte[1024];
                 radarPktValid.Param = new byte[8];
-                n = this.Read(buf, 0, buf.Length);
+                int n = this.Read(buf, 0, buf.Length);
                 // Read returns 0 when the peer has closed, and then nothing is added.
                 this.buffer.AddRange(buf.Take(n));
 
@@ -160,11 +158,9 @@ namespace Tachometer
                     return 0;
                 }
 
-                int ret = 1;
                 // Blocks until at least one byte arrives. Returns 0 when the connection has
                 // closed.
-                ret = client.Client.Receive(buffer, offset, count, SocketFlags.None);
-                return ret;
+                return client.Client.Receive(buffer, offset, count, SocketFlags.None);
             }
             catch (Exception)
             {
